@@ -107,5 +107,17 @@ public partial class Controls_IndexPageAdvertisementDisplay : System.Web.UI.User
         catch { }
     }
 
+    /// <summary>
+    /// 第 index 条 广 告 的 商 家 页 面 , 按 商 家 类 型 ( shopFlagName )
+    /// </summary>
+    protected string AdvertUrl(int index)
+    {
+        if (advertisements == null || index >= advertisements.Count)
+        {
+            return "#";
+        }
+        return ResolveUrl("~/" + shopFlagName[shopType] + ".aspx?id=" + advertisements[index].ShopId);
+    }
+
     #endregion
 }

@@ -40,7 +40,7 @@ public partial class Controls_ShopsDisplay : System.Web.UI.UserControl
             itemScore = comment.GetAvgScore(shop.ShopId, "shop");
 
             float tmp = (itemScore / 5) * 115;
-            Star.Width=Unit.Parse(tmp.ToString());
+            Star.Width=(int)tmp;
             avgScore.Text = string.Format("{0}星", itemScore.ToString("0.#"));
         }
 

@@ -1,0 +1,17 @@
+namespace NorriTo.Model
+{
+    using System;
+
+    /// <summary>
+    /// 购 物 车 项 目
+    /// </summary>
+    [Serializable]
+    public class CartItemInfo
+    {
+        public int ItemId { get; set; }
+        public int ShopId { get; set; }
+        public string Name { get; set; }
+        public int Quantity { get; set; }
+        public decimal UnitCost { get; set; }
+    }
+}
