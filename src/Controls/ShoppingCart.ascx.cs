@@ -94,14 +94,14 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
         decimal totalCost = 0;
         if (!this.Context.User.Identity.IsAuthenticated)
         {
-            Response.Redirect("~/Account/Login.aspx?ReturnUrl=" + HttpUtility.HtmlEncode(Request.Url));
+            Response.Redirect("~/Account/Login.aspx?ReturnUrl=" + HttpUtility.UrlEncode(Request.Url.ToString()));
         }
         //注册之后
         if (string.IsNullOrEmpty(this.Profile.AccountInfo.Phone))
         {
 
             WebUtility.SetCookies(this.Context, "returnUrl", Request.Url.ToString(), 1);
-            Response.Redirect("~/Account/Bind.aspx?ReturnUrl=" + HttpUtility.HtmlEncode(Request.Url));
+            Response.Redirect("~/Account/Bind.aspx?ReturnUrl=" + HttpUtility.UrlEncode(Request.Url.ToString()));
 
         }
         ShopInfo shopInfomation = shop.GetShop(shopId);
@@ -184,7 +184,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
                         (this.Profile as ProfileCommon).UserName,
                         1/*stateId*/,
                         "无指定地点",
-                        decimal.Parse("1.1"),
+                        cartItems.Where(c => c.ShopId == item.ShopId).Sum(c => c.Quantity * c.UnitCost),
                         110,
                         1,
                         Profile.AccountInfo.Phone,

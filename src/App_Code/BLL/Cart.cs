@@ -19,18 +19,18 @@ namespace NorriTo.BLL
         }
 
         /// <summary>
-        /// 加 入 一 件 商 品 , 已 有 时 数 量 加 一
+        /// 加 入 商 品 , 已 有 时 加 上 其 数 量
         /// </summary>
-        public void Add(ItemInfo item)
+        public void Add(CartItemInfo item)
         {
             CartItemInfo cartItem = cartItems.Find(c => c.ItemId == item.ItemId);
             if (cartItem == null)
             {
-                cartItems.Add(new CartItemInfo { ItemId = item.ItemId, ShopId = item.ShopId, Name = item.Name, Quantity = 1, UnitCost = item.Price });
+                cartItems.Add(item);
             }
             else
             {
-                cartItem.Quantity++;
+                cartItem.Quantity += item.Quantity;
             }
         }
 
