@@ -1,7 +1,5 @@
 #!/bin/bash
-# Starts NorriTo: creates the database from its schema when missing, then serves the site with
-# fastcgi-mono-server4 behind nginx on http://127.0.0.1:PORT/ until interrupted.
-# Usage: ./run.sh [port, default 8080] [site root, default src/]
+# Serves NorriTo (./run.sh [port] [site root]) behind nginx until interrupted; makes the database when missing.
 set -e
 port=${1:-8080}
 site=$(cd "${2:-$(dirname "$0")/src}" && pwd)
@@ -16,7 +14,6 @@ error_log $work/error.log;
 events {}
 http {
     access_log off;
-    client_body_temp_path $work; fastcgi_temp_path $work; proxy_temp_path $work; uwsgi_temp_path $work; scgi_temp_path $work;
     server {
         listen 127.0.0.1:$port;
         root $site;

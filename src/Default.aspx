@@ -1,9 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="NorriTo.Web.DefaultPage" %>
-<%@ Register TagPrefix="nt" TagName="AreaChoose" Src="~/Controls/AreaChoose.ascx" %>
-<%@ Register TagPrefix="nt" TagName="UserBar" Src="~/Controls/UserBarControl.ascx" %>
-<%@ Register TagPrefix="nt" TagName="AdvertBoard" Src="~/Controls/IndexPageAdvertisementDisplay.ascx" %>
-<%@ Register TagPrefix="nt" TagName="ShopsDisplay" Src="~/Controls/ShopsDisplay.ascx" %>
-<%@ Register TagPrefix="nt" TagName="CouponPanel" Src="~/Controls/CouponPanel.ascx" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>NorriTo 校园购物</title></head>

@@ -5,7 +5,7 @@ namespace NorriTo.Web
     using NorriTo.BLL;
 
     /// <summary>
-    /// 首 页 : 学 校 选 择 、 当 前 学 校 的 商 家 、 各 类 商 家 的 广 告 版 、 优 惠 券
+    /// 首 页
     /// </summary>
     public partial class DefaultPage : System.Web.UI.Page
     {

@@ -1,7 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="List.aspx.cs" Inherits="NorriTo.Web.ListPage" %>
-<%@ Register TagPrefix="nt" TagName="UserBar" Src="~/Controls/UserBarControl.ascx" %>
-<%@ Register TagPrefix="nt" TagName="AreaSwitch" Src="~/Controls/AreaSwitch.ascx" %>
-<%@ Register TagPrefix="nt" TagName="ShopList" Src="~/Controls/ShopList.ascx" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>NorriTo 商家列表</title></head>

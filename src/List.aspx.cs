@@ -3,7 +3,7 @@ namespace NorriTo.Web
     using System;
 
     /// <summary>
-    /// 商 家 列 表 页 ( List . aspx ? type = 商 家 类 型 ) : 当 前 学 校 的 该 类 商 家
+    /// 商 家 列 表 页 ( ? type = 商 家 类 型 )
     /// </summary>
     public partial class ListPage : System.Web.UI.Page
     {

@@ -1,6 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Orders.aspx.cs" Inherits="NorriTo.Web.OrdersPage" %>
-<%@ Register TagPrefix="nt" TagName="UserBar" Src="~/Controls/UserBarControl.ascx" %>
-<%@ Register TagPrefix="nt" TagName="OrderDisplay" Src="~/Controls/OrderDisplay.ascx" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>NorriTo 我的订单</title></head>

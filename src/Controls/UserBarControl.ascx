@@ -5,5 +5,4 @@
        for (int i = 0; i < names.Length; i++) { %>
     <li class="<%= i == currentPage ? "current" : "" %>"><a href="<%= ResolveUrl(i == 0 ? "~/Default.aspx" : i == 6 ? "~/Account/Orders.aspx" : "~/List.aspx?type=" + i) %>"><%= names[i] %></a></li>
     <% } %>
-    <li><%= Context.User.Identity.IsAuthenticated ? Context.User.Identity.Name : "<a href=\"" + ResolveUrl("~/Account/Login.aspx") + "\">登录</a>" %></li>
 </ul>

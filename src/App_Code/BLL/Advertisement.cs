@@ -14,7 +14,7 @@ namespace NorriTo.BLL
             + " FROM Advertisement a JOIN Shop s ON s.ShopId = a.ShopId WHERE ";
 
         /// <summary>
-        /// 商 家 的 前 count 条 广 告 , 按 优 先 级 排 序 ( descending 为 true 时 倒 序 )
+        /// 按 优 先 级 的 前 count 条
         /// </summary>
         public IList<AdvertisementInfo> GetAdvertisementsByShop(int shopId, int count, bool descending)
         {
@@ -23,7 +23,7 @@ namespace NorriTo.BLL
         }
 
         /// <summary>
-        /// 首 页 广 告 版 : 该 类 型 启 用 商 家 的 前 count 条 广 告
+        /// 首 页 广 告 版 : 该 类 启 用 商 家 的
         /// </summary>
         public IList<AdvertisementInfo> GetAdvertisementsByType(int shopTypeId, int count)
         {

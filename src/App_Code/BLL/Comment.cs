@@ -29,9 +29,8 @@ namespace NorriTo.BLL
 
         public IList<CommentInfo> GetCommentsByType(int targetId, string type)
         {
-            return SqliteHelper.Query("SELECT Score, Content FROM Comment WHERE TargetId = @p0 AND Type = @p1",
-                r => new CommentInfo { Score = Convert.ToSingle(r["Score"]), Content = r["Content"] as string },
-                targetId, type);
+            return SqliteHelper.Query("SELECT Score FROM Comment WHERE TargetId = @p0 AND Type = @p1",
+                r => new CommentInfo { Score = Convert.ToSingle(r[0]) }, targetId, type);
         }
     }
 }

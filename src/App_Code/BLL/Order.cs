@@ -20,15 +20,13 @@ namespace NorriTo.BLL
                 using (SqliteConnection connection = SqliteHelper.Open())
                 using (SqliteTransaction transaction = connection.BeginTransaction())
                 {
-                    SqliteHelper.Command(connection, "INSERT INTO Orders (UserId, ShopId, OrderDate, ReceiverName, StateId,"
-                        + " Address, TotalPrice, ShipTime, PayTypeId, Phone) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                        order.UserId, order.ShopId, order.Date, order.ReceiverName, order.StateId, order.Address,
-                        order.TotalPrice, order.ShipTime, order.PayTypeId, order.Phone).ExecuteNonQuery();
-                    int orderId = Convert.ToInt32(SqliteHelper.Command(connection, "SELECT last_insert_rowid()").ExecuteScalar());
+                    int orderId = Convert.ToInt32(SqliteHelper.Command(connection, "INSERT INTO Orders VALUES (NULL, @p0, @p1, @p2, @p3,"
+                        + " @p4, @p5, @p6, @p7, @p8, @p9); SELECT last_insert_rowid()", order.UserId, order.ShopId, order.Date,
+                        order.ReceiverName, order.StateId, order.Address, order.TotalPrice, order.ShipTime, order.PayTypeId,
+                        order.Phone).ExecuteScalar());
                     foreach (LineItemInfo line in order.Items)
                     {
-                        SqliteHelper.Command(connection, "INSERT INTO LineItem (OrderId, Line, ItemId, Name, Quantity, UnitPrice)"
-                            + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                        SqliteHelper.Command(connection, "INSERT INTO LineItem VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                             orderId, line.Line, line.ItemId, line.Name, line.Quantity, line.UnitPrice).ExecuteNonQuery();
                     }
                     transaction.Commit();

@@ -7,7 +7,7 @@ namespace NorriTo.BLL
     using Mono.Data.Sqlite;
 
     /// <summary>
-    /// 数 据 库 访 问 : 连 接 字 符 串 NorriTo , 参 数 依 次 名 为 @p0 、 @p1 …
+    /// 数 据 库 访 问 , 参 数 依 次 为 @p0 、 @p1 …
     /// </summary>
     internal static class SqliteHelper
     {
@@ -29,9 +29,6 @@ namespace NorriTo.BLL
             return command;
         }
 
-        /// <summary>
-        /// 查 询 , 每 行 由 map 转 换
-        /// </summary>
         public static IList<T> Query<T>(string sql, Func<IDataRecord, T> map, params object[] args)
         {
             List<T> result = new List<T>();

@@ -6,6 +6,5 @@ namespace NorriTo.Model
     public class CommentInfo
     {
         public float Score { get; set; }
-        public string Content { get; set; }
     }
 }

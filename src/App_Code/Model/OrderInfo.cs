@@ -13,8 +13,6 @@ namespace NorriTo.Model
             Items = new List<LineItemInfo>();
         }
 
-        /// <param name="shipTime">配 送 时 间 ( 分 钟 )</param>
-        /// <param name="payTypeId">付 款 方 式</param>
         public OrderInfo(int userId, int shopId, DateTime date, string receiverName, int stateId, string address,
             decimal totalPrice, int shipTime, int payTypeId, string phone, IList<LineItemInfo> items)
         {

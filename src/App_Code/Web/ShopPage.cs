@@ -8,8 +8,7 @@ namespace NorriTo.Web
     using NorriTo.Model;
 
     /// <summary>
-    /// 商 家 页 ( Shop 、 Medium 、 Life 、 Hotel . aspx ? id = 商 家 编 号 ) : 绑 定 ID 为 ItemList
-    /// 的 列 表 ( 其 DataSource 为 ShopItems ) , 并 把 商 品 加 入 购 物 车
+    /// 商 家 页 ( ? id = 商 家 ) : 绑 定 列 表 ItemList , 加 入 购 物 车
     /// </summary>
     public class ShopPage : Page
     {
@@ -36,7 +35,7 @@ namespace NorriTo.Web
         }
 
         /// <summary>
-        /// 加 入 一 件 商 品 到 购 物 车 , CommandArgument 为 商 品 编 号
+        /// CommandArgument 为 商 品 编 号
         /// </summary>
         protected void AddToCart(object sender, CommandEventArgs e)
         {
