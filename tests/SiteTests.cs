@@ -93,11 +93,11 @@ public class SiteTests
     [Fact]
     public void OrdersPageShowsOwnOrdersOnly()
     {
-        b.Get("/Account/Bind.aspx").SignIn("guest", "norrito3").Post(null, ("Phone", "13700000000"), ("ButtonBind", ""));
+        b.Get("/Account/Bind.aspx").SignIn("guest", "norrito3").Post(null, ("Phone", "13700000000 & 13800000000"), ("ButtonBind", ""));
         AddToCart(4, "矿泉水");
         b.Post(null, ("ctl06$Caculate", ""));
         string order = NewestOrder();
-        foreach (string text in new[] { "\"../Shop.aspx\\?id=4\">校园超市", "购买人：guest", "电话：13700000000", "矿泉水 ￥2 × 1 = ￥<span id=\"[^\"]*\">2<" })
+        foreach (string text in new[] { "\"../Shop.aspx\\?id=4\">校园超市", "购买人：guest", "电话：13700000000 &amp; 13800000000<", "矿泉水 ￥2 × 1 = ￥<span id=\"[^\"]*\">2<" })
             Assert.Matches(text, order);
         Assert.DoesNotContain("guest", new Browser().Get("/Account/Orders.aspx").SignIn("teacher", "norrito2").Html);
     }

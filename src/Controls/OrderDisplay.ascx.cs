@@ -88,8 +88,8 @@ namespace NorriTo
                     ShopLink.Text = shopInfo.Name;
                     ShopLink.NavigateUrl = "~/Shop.aspx?id=" + shopInfo.ShopId;
                     //显示订单用户和电话信息
-                    UserLink.Text = string.Format("购买人：{0}", order.ReceiverName);
-                    Phone.Text = string.Format("电话：{0}", order.Phone);
+                    UserLink.Text = string.Format("购买人：{0}", HttpUtility.HtmlEncode(order.ReceiverName));
+                    Phone.Text = string.Format("电话：{0}", HttpUtility.HtmlEncode(order.Phone));
                     isFirst = false;
                 }
                 lblTotal.Text = (orderItem.UnitPrice * orderItem.Quantity).ToString();

@@ -194,8 +194,9 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
                     orderTypes.Add(item.ShopId);
                 }
                 catch
-                { 
-                    continue;
+                {
+                    Response.Write("<script>alert('结算失败');</script>");
+                    return;
                 }
             }
             else
@@ -210,16 +211,24 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
                         item.UnitCost);
             TmpOrder.Items.Add(lt);
         }
+        bool failed = false;
         foreach (var item in orders)
         {
             if (order.Insert(item) == 0)
             {
                 Response.Write("<script>alert('写入失败');</script>");
+                failed = true;
+            }
+            else
+            {
+                cartItems.RemoveAll(c => c.ShopId == item.ShopId);
             }
         }
-        Profile.ShoppingCart.Clear();
         Profile.Save();
-        Response.Redirect(Request.Url.ToString());
+        if (!failed)
+        {
+            Response.Redirect(Request.Url.ToString());
+        }
     }
 
     private OrderInfo GetOrderInfo(List<OrderInfo> list, int shopId)
