@@ -8,5 +8,5 @@
     服务学校：<asp:Label ID="LabelServiceArea" runat="server" /><br />
     评分：<asp:Label ID="LabelScore" runat="server" />
     <div class="star-bar" style="width: 115px"><asp:Panel ID="Label_Shop_Star" runat="server" CssClass="star" /></div>
-    <asp:Label ID="Label7" runat="server" Text="配送时间：" /><asp:Label ID="LabelShipTime" runat="server" />
+    <asp:Label ID="LabelShipTimeCaption" runat="server" Text="配送时间：" /><asp:Label ID="LabelShipTime" runat="server" />
 </div>

@@ -73,12 +73,12 @@ public partial class Controls_ShopDetail : System.Web.UI.UserControl
             //shippingtime控制开关
             if (showShippingTime)
             {
-                Label7.Visible = true;
+                LabelShipTimeCaption.Visible = true;
                 LabelShipTime.Visible = true;
             }
             else 
             {
-                Label7.Visible = false;
+                LabelShipTimeCaption.Visible = false;
                 LabelShipTime.Visible = false;
             }
             if (shopInfo == null)

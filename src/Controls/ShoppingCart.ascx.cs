@@ -66,7 +66,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
         if (shopInfomation.ShopId == 15 || shopInfomation.ShopId == 16)
         {
             LabelFruitMessage.Text = "少年，水果我们会帮你送过来的，到了会联系你。";
-            xxzcdsvgafads.Text = "   ";
+            LabelPhoneCaption.Text = "   ";
         }
         else
         {
@@ -167,12 +167,12 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
     {
         Order order = new Order();
         var cartItems = Profile.ShoppingCart.CartItems;
-        List<int> orderTypes = new List<int>();
+        List<int> orderShopIds = new List<int>();
         List<OrderInfo> orders = new List<OrderInfo>();
         foreach (var item in cartItems)
         {
             OrderInfo TmpOrder = null;
-            if (!orderTypes.Contains(item.ShopId))
+            if (!orderShopIds.Contains(item.ShopId))
             {
                 try
                 {
@@ -191,7 +191,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
                         new List<LineItemInfo>()
                     );
                     orders.Add(TmpOrder);
-                    orderTypes.Add(item.ShopId);
+                    orderShopIds.Add(item.ShopId);
                 }
                 catch
                 {
