@@ -110,7 +110,7 @@ public partial class Controls_ShopDetail : System.Web.UI.UserControl
 
             float score = comment.GetAvgScore(shopId, "shop");
             //计算配送时间
-            LabelShipTime.Text = string.Format("{0}分钟", (comment.GetShopShipTime(shopId)).ToString("0"));
+            LabelShipTime.Text = string.Format("{0}分钟", comment.GetShopShipTime(shopId).ToString("0"));
 
             //计算商家评论人数
             int commentNumber = comment.GetCommentsByType(shopId, "shop").Count;
@@ -121,14 +121,12 @@ public partial class Controls_ShopDetail : System.Web.UI.UserControl
     }
 
     //helper function
-    private string urlconvertor(string imagesurl1)
+    private string urlconvertor(string imageUrl)
     {
-        if (imagesurl1 != null)
+        if (imageUrl != null)
         {
-            string tmp= Server.MapPath(System.Web.HttpContext.Current.Request.ApplicationPath.ToString());
-            string tmp2 = imagesurl1.Replace(@tmp, "");
-            tmp2 = tmp2.Replace("\\", "/");
-            return tmp2.Replace("~/", "");
+            string appPath = Server.MapPath(Request.ApplicationPath);
+            return imageUrl.Replace(appPath, "").Replace("\\", "/").Replace("~/", "");
         }
         return null;
     }

@@ -129,8 +129,7 @@ public partial class Controls_ShopList : System.Web.UI.UserControl
             ShopInfo shop = (ShopInfo)e.Item.DataItem;
             itemScore = comment.GetAvgScore(shop.ShopId, "shop");
 
-            float tmp = (itemScore / 5) * 115;
-            Star.Width = (int)tmp;
+            Star.Width = (int)(itemScore / 5 * 115);
             avgScore.Text = string.Format("{0}星", itemScore.ToString("0.#"));
         }
 

@@ -42,7 +42,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
         {
             try
             {
-                shopId = int.Parse(Request.QueryString["id"].ToString());
+                shopId = int.Parse(Request.QueryString["id"]);
             }
             catch
             {
@@ -131,7 +131,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
         {
             return;
         }
-        OrderInfo TmpOrder = new OrderInfo(this.Profile.UserId, shopId, DateTime.Now, (this.Profile as ProfileCommon).UserName,
+        OrderInfo TmpOrder = new OrderInfo(this.Profile.UserId, shopId, DateTime.Now, this.Profile.UserName,
             1/*stateId*/, "无指定地点", totalCost, 110,
             1, Profile.AccountInfo.Phone,
             new List<LineItemInfo>());
@@ -181,7 +181,7 @@ public partial class Controls_ShoppingCart : System.Web.UI.UserControl
                         this.Profile.UserId,
                         item.ShopId,
                         DateTime.Now,
-                        (this.Profile as ProfileCommon).UserName,
+                        this.Profile.UserName,
                         1/*stateId*/,
                         "无指定地点",
                         cartItems.Where(c => c.ShopId == item.ShopId).Sum(c => c.Quantity * c.UnitCost),
